@@ -509,7 +509,7 @@ namespace JBSerialMonitor
 
                     if(configFileBuffer[17] == 0) { checkBoxWordwrap.Checked = false; } else { checkBoxWordwrap.Checked = true; }
                     if (configFileBuffer[18] == 1) { comboBoxSendFormat.Text = "HEX"; labelInputExample.Text = "Example: 00,01,0C,AA,FF"; }
-                    else if (configFileBuffer[18] == 2) { comboBoxSendFormat.Text = "BIN"; labelInputExample.Text = "Example: 00,01,0C,AA,FF"; }
+                    else if (configFileBuffer[18] == 2) { comboBoxSendFormat.Text = "BIN"; labelInputExample.Text = "Example: 00000000,00000001,11111111"; }
                     else if (configFileBuffer[18] == 3) { comboBoxSendFormat.Text = "DEC"; labelInputExample.Text = "Example: 0,1,2,3,4,5,255"; }
                     else { comboBoxSendFormat.Text = "Normal"; labelInputExample.Text = ""; }
                     if (configFileBuffer[19] == 0) { checkBoxAutoScroll.Checked = false; } else { checkBoxAutoScroll.Checked = true; }
