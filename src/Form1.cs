@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Configuration;
 using System.Drawing;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -312,7 +313,7 @@ namespace JBSerialMonitor
                     try
                     {
                         WebClient myWebClientCheckForUpdates = new WebClient();
-                        downloadedData = myWebClientCheckForUpdates.DownloadData("http://203.0.113.10/cgi-bin/JBSerialMonitorVersion.cgi");
+                        downloadedData = myWebClientCheckForUpdates.DownloadData(ConfigurationManager.AppSettings["UpdateServerPrimary"]);
                         // A reply counts as valid only if it starts with the ASCII bytes 'J', 'M',
                         // 'B'. Any exception from the download also counts as invalid.
                         if ((downloadedData[0] == 'J') && (downloadedData[1] == 'M') && (downloadedData[2] == 'B')) { errorFlag = 0; } else { errorFlag = 1; }
@@ -325,7 +326,7 @@ namespace JBSerialMonitor
                         try
                         {
                             WebClient myWebClientCheckForUpdates = new WebClient();
-                            downloadedData = myWebClientCheckForUpdates.DownloadData("http://www.updates.example/JBSerialMonitorVersion.html");
+                            downloadedData = myWebClientCheckForUpdates.DownloadData(ConfigurationManager.AppSettings["UpdateServerFallback"]);
                             // errorFlag is cleared on any completed download here. Its content is
                             // checked only by the signature test after this block.
                             errorFlag = 0;
