@@ -84,6 +84,22 @@ namespace JBSerialMonitor
             serialPort = new SerialPort();
             serialPort.DataReceived += new
             System.IO.Ports.SerialDataReceivedEventHandler(DataReceivedHandler);
+            // Mono never raises DataReceived. There one thread calls the handler while the port is
+            // open, for as long as this form lives and serialPort is still this form's port.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                SerialPort portOfThisForm = serialPort;
+                System.Threading.Thread receiveThread = new System.Threading.Thread(() =>
+                {
+                    while ((!IsDisposed) && (serialPort == portOfThisForm))
+                    {
+                        if (portOfThisForm.IsOpen) { DataReceivedHandler(portOfThisForm, EventArgs.Empty); }
+                        else { System.Threading.Thread.Sleep(20); }
+                    }
+                });
+                receiveThread.IsBackground = true;
+                receiveThread.Start();
+            }
             ReadConfigFile();
             // Compared with the number downloaded by the update check. A higher downloaded value
             // shows "Update available".
@@ -1194,8 +1210,8 @@ namespace JBSerialMonitor
                         byteValue = (textBoxDirectSend.Text[counter] - 48) * 100;
                         byteValue += (textBoxDirectSend.Text[counter + 1] - 48) * 10;
                         byteValue += (textBoxDirectSend.Text[counter + 2] - 48) * 1;
-                        // A three-digit value from 256 to 999 sets errorFlag, which ends the loop.
-                        // Bytes already written stay sent, and no message is shown for it.
+                        // A three-digit value from 256 to 999 sends nothing, shows the error message
+                        // and sets errorFlag, which ends the loop. Bytes already written stay sent.
                         if (byteValue >= 0 && byteValue <= 255)
                         {
                             sendByteArray[0] = (byte)byteValue;
@@ -1203,7 +1219,7 @@ namespace JBSerialMonitor
                             catch { serialWriteError = 1; timerSend.Enabled = false; buttonActivateTimeSend.Text = "Activate"; }
                             decimalFound = 1;
                         }
-                        else { errorFlag = 1; }
+                        else { errorFlag = 1; decimalFound = 1; errorMessageDuringSend(); }
                         // Together with the counter++ at the end of the loop, this moves past all
                         // three digits.
                         counter+=2;
@@ -1290,11 +1306,9 @@ namespace JBSerialMonitor
                                                         catch { serialWriteError = 1; timerSend.Enabled = false; buttonActivateTimeSend.Text = "Activate"; }
                                                     }
                                                     else { errorMessageDuringSend(); }
-                                                    // After a group is sent the scan moves on only one
-                                                    // character. A separator between groups keeps the
-                                                    // next window from starting inside the group just
-                                                    // sent.
-                                                    counter++;
+                                                    // After a group is sent the scan moves past all
+                                                    // eight of its characters.
+                                                    counter += 8;
                                                     continue;
                                                 }
                                             }
@@ -1359,9 +1373,8 @@ namespace JBSerialMonitor
                             }
                             else { errorMessageDuringSend(); }
 
-                            // As in BIN, the scan moves on one character after a pair is sent, so
-                            // pairs need a separator between them.
-                            counter++;
+                            // As in BIN, the scan moves past the whole pair after it is sent.
+                            counter += 2;
                             continue;
                         }
                     }
