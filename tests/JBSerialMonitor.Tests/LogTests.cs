@@ -46,7 +46,7 @@ namespace JBSerialMonitor.Tests
                     form = ConnectionTests.StartConnected(app, device);
                     Get<CheckBox>(form, "checkBoxDirectLogStart").Checked = true;
                     device.Write("logged");
-                    WaitFor(() => Get<RichTextBox>(form, "textBoxReceiveData").Text == "logged");
+                    ReceiveTests.Shown(form, "logged");
                     Click(form, "buttonStartLog");
                     Assert.Equal("Stop log", Get<Button>(form, "buttonStartLog").Text);
                     Assert.True(WaitFor(() => Directory.GetFiles(logs).Length == 1));
@@ -57,7 +57,7 @@ namespace JBSerialMonitor.Tests
                     Click(form, "buttonStartLog");
                     Assert.Equal("Start log", Get<Button>(form, "buttonStartLog").Text);
                     device.Write(" after");
-                    WaitFor(() => Get<RichTextBox>(form, "textBoxReceiveData").Text == "logged after");
+                    ReceiveTests.Shown(form, "logged after");
                     Pump(200);
                     Assert.Equal("logged", ReadLog(logFile));
                     Click(form, "buttonConnect");
@@ -82,7 +82,7 @@ namespace JBSerialMonitor.Tests
                 {
                     Form1 form = ConnectionTests.StartConnected(app, device);
                     device.Write("saved");
-                    WaitFor(() => Get<RichTextBox>(form, "textBoxReceiveData").Text == "saved");
+                    ReceiveTests.Shown(form, "saved");
                     AnswerDialog(() => Click(form, "buttonStartLog"), saveDialog =>
                     {
                         saveDialog.Controls.OfType<ComboBox>().Single(box => box.GetType() == typeof(ComboBox) && !box.Text.StartsWith("Text files")).Text = "chosen.txt";

@@ -8,7 +8,7 @@ namespace JBSerialMonitor.Tests
     public class ReceiveTests
     {
         /// <summary>Waits until the receive box shows the expected text, and returns what it shows.</summary>
-        static string Shown(Form1 form, string expected)
+        internal static string Shown(Form1 form, string expected)
         {
             RichTextBox box = Get<RichTextBox>(form, "textBoxReceiveData");
             WaitFor(() => box.Text == expected, 3000);
@@ -108,12 +108,12 @@ namespace JBSerialMonitor.Tests
                         Assert.Equal("Activate", Get<Button>(form, "buttonActivateInsertCR").Text);
                     }
 
-                    milliseconds.Text = "250";
+                    milliseconds.Text = "500";
                     Click(form, "buttonActivateInsertCR");
                     device.Write("ab");
                     Pump(100);
                     device.Write("cd");
-                    Pump(600);
+                    Pump(900);
                     device.Write("ef");
                     Assert.Equal("abcd\r\nef", Shown(form, "abcd\r\nef"));
                     Click(form, "buttonConnect");

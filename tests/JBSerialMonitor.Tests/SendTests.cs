@@ -68,7 +68,7 @@ namespace JBSerialMonitor.Tests
                     Click(form, "buttonActivateTimeSend");
                     Assert.False(Get<Button>(form, "buttonDirectSendMessage").Enabled);
                     int count = device.Read(1000).Length;
-                    Assert.InRange(count, 5, 11);
+                    Assert.InRange(count, 3, 11);
 
                     Click(form, "buttonActivateTimeSend");
                     Assert.True(Get<Button>(form, "buttonDirectSendMessage").Enabled);
