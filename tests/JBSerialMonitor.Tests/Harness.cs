@@ -11,7 +11,6 @@ using System.Runtime.ExceptionServices;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using JBSerialMonitor;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 

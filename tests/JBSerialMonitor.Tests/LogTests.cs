@@ -1,9 +1,7 @@
-using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 using static JBSerialMonitor.Tests.App;

@@ -1,4 +1,3 @@
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 using static JBSerialMonitor.Tests.App;
