@@ -792,6 +792,7 @@ namespace JBSerialMonitor
             // Resetting the write position makes new data overwrite the buffer from the start.
             shaddowMemoryCounter = 0;
             writeDataToTextBoxCounter = 0; // uneccesairy possibly!
+            saveDataToLogFileCounter = 0;
         }
 
         private void comboBoxOutputFormat_SelectedValueChanged(object sender, EventArgs e)

@@ -89,6 +89,11 @@ namespace JBSerialMonitor.Tests
                     Assert.Equal("Stop log", Get<Button>(form, "buttonStartLog").Text);
                     string logFile = Path.Combine(app.Folder, "chosen.txt");
                     Assert.True(WaitFor(() => ReadLog(logFile) == "saved"), ReadLog(logFile));
+                    // Clearing the screen while logging goes on must not stop what follows from
+                    // being logged.
+                    Click(form, "buttonClear");
+                    device.Write("more");
+                    Assert.True(WaitFor(() => ReadLog(logFile) == "savedmore"), ReadLog(logFile));
                     Click(form, "buttonStartLog");
                     Click(form, "buttonConnect");
                 }
