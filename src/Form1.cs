@@ -287,11 +287,11 @@ namespace JBSerialMonitor
         // Internal shaddowMemory READ/WRITE operations
         private void WriteToShaddowMemory(byte value)
         {
-            // The counter stops advancing at 10000000, so once that many bytes are stored, every
+            // The counter stops advancing at the last index of the buffer, so once it is full, every
             // further byte is written into the same last slot. The text box and log readers only
             // ever see bytes below shaddowMemoryCounter.
             shaddowMemory[shaddowMemoryCounter] = value;
-            if (shaddowMemoryCounter < 10000000) { shaddowMemoryCounter++; }         
+            if (shaddowMemoryCounter < (shaddowMemory.Length - 1)) { shaddowMemoryCounter++; }         
         }
 
         /// <summary>

@@ -144,6 +144,11 @@ namespace JBSerialMonitor.Tests
                     Assert.True(WaitFor(() => freeMemory.Text == "Free memory 100%", 8000), freeMemory.Text);
                     device.Write("new");
                     Assert.Equal("new", Shown(form, "new"));
+
+                    // As after ten million bytes received and shown: the buffer goes on filling.
+                    form.shaddowMemoryCounter = form.writeDataToTextBoxCounter = 9999998;
+                    device.Write("more");
+                    Assert.Equal("newmore", Shown(form, "newmore"));
                     Click(form, "buttonConnect");
                 }
             });
