@@ -824,11 +824,11 @@ namespace JBSerialMonitor
             if (buttonStartLog.Text == "Start log")
             {
                 // Direct save writes to the log folder without asking, using a name from the local
-                // time in yyyyMMdd-HHmmss form plus ".txt". With no folder set the name begins
-                // with a backslash.
+                // time in yyyyMMdd-HHmmss form plus ".txt". With no folder set the file goes to
+                // the working folder.
                 if (checkBoxDirectLogStart.Checked) // Save file name without user interaction.
                 {
-                    NameLogFile = NameLogDirectory + "\\" + System.DateTime.Now.ToString("yyyyMMdd-HHmmss") + ".txt";
+                    NameLogFile = Path.Combine(NameLogDirectory ?? "", System.DateTime.Now.ToString("yyyyMMdd-HHmmss") + ".txt");
                     buttonStartLog.Text = "Stop log";
                     // Logging starts from buffer index 0, so data received before Start log is
                     // also written.

@@ -62,8 +62,16 @@ namespace JBSerialMonitor.Tests
                     Close(form);
 
                     Directory.Delete(logs, true);
-                    form = app.Start();
+                    form = ConnectionTests.StartConnected(app, device);
                     Assert.Equal("", form.NameLogDirectory);
+                    // With no folder, direct save writes into the program's working folder.
+                    Click(form, "buttonStartLog");
+                    device.Write("here");
+                    Assert.True(WaitFor(() => Directory.GetFiles(app.Folder, "*.txt").Length == 1));
+                    logFile = Directory.GetFiles(app.Folder, "*.txt").Single();
+                    Assert.True(WaitFor(() => ReadLog(logFile) == "here"), ReadLog(logFile));
+                    Click(form, "buttonStartLog");
+                    Click(form, "buttonConnect");
                     Close(form);
                     Assert.Equal(0, app.ReadConfig()[99]);
                 }
