@@ -290,8 +290,12 @@ namespace JBSerialMonitor
             // The counter stops advancing at the last index of the buffer, so once it is full, every
             // further byte is written into the same last slot. The text box and log readers only
             // ever see bytes below shaddowMemoryCounter.
-            shaddowMemory[shaddowMemoryCounter] = value;
-            if (shaddowMemoryCounter < (shaddowMemory.Length - 1)) { shaddowMemoryCounter++; }         
+            // Locked against buttonClear_Click, which resets the counter on the UI thread.
+            lock (shaddowMemory)
+            {
+                shaddowMemory[shaddowMemoryCounter] = value;
+                if (shaddowMemoryCounter < (shaddowMemory.Length - 1)) { shaddowMemoryCounter++; }         
+            }
         }
 
         /// <summary>
@@ -790,7 +794,7 @@ namespace JBSerialMonitor
         {
             textBoxReceiveData.Text = "";
             // Resetting the write position makes new data overwrite the buffer from the start.
-            shaddowMemoryCounter = 0;
+            lock (shaddowMemory) { shaddowMemoryCounter = 0; }
             writeDataToTextBoxCounter = 0; // uneccesairy possibly!
             saveDataToLogFileCounter = 0;
         }
