@@ -118,21 +118,25 @@ namespace JBSerialMonitor
         private void StoreIndicator_on()
         {
             // Draw a blue Colored ellipse
-            Graphics g = panelStoreIndicator.CreateGraphics();
-            Pen blackPen = new Pen(Color.Blue);
-            SolidBrush redbrush = new SolidBrush(Color.Red);
-            g.DrawEllipse(blackPen, 1, 1, 10, 10);
-            g.FillEllipse(redbrush, 1, 1, 10, 10);
+            using (Graphics g = panelStoreIndicator.CreateGraphics())
+            using (Pen blackPen = new Pen(Color.Blue))
+            using (SolidBrush redbrush = new SolidBrush(Color.Red))
+            {
+                g.DrawEllipse(blackPen, 1, 1, 10, 10);
+                g.FillEllipse(redbrush, 1, 1, 10, 10);
+            }
             indicatorOn = 1;
         }
 
         private void StoreIndicator_off()
         {
-            Graphics g = panelStoreIndicator.CreateGraphics();
-            Pen blackPen = new Pen(Color.DarkBlue);
-            SolidBrush redbrush = new SolidBrush(Color.Green);
-            g.DrawEllipse(blackPen, 1, 1, 10, 10);
-            g.FillEllipse(redbrush, 1, 1, 10, 10);
+            using (Graphics g = panelStoreIndicator.CreateGraphics())
+            using (Pen blackPen = new Pen(Color.DarkBlue))
+            using (SolidBrush redbrush = new SolidBrush(Color.Green))
+            {
+                g.DrawEllipse(blackPen, 1, 1, 10, 10);
+                g.FillEllipse(redbrush, 1, 1, 10, 10);
+            }
             indicatorOn = 0;
         }
 
