@@ -1019,7 +1019,7 @@ namespace JBSerialMonitor
 
         private void textBoxFileDirectory_MouseClick(object sender, MouseEventArgs e)
         {
-            folderBrowserDialog.ShowDialog();
+            if (folderBrowserDialog.ShowDialog() != DialogResult.OK) { return; }
             textBoxFileDirectory.Text = folderBrowserDialog.SelectedPath;
             // used for directory storage (99 is length / 100 + is directory characters)
             int lengthChars = textBoxFileDirectory.TextLength;
