@@ -119,10 +119,10 @@ namespace JBSerialMonitor
         {
             // Draw a blue Colored ellipse
             using (Graphics g = panelStoreIndicator.CreateGraphics())
-            using (Pen blackPen = new Pen(Color.Blue))
+            using (Pen bluePen = new Pen(Color.Blue))
             using (SolidBrush redbrush = new SolidBrush(Color.Red))
             {
-                g.DrawEllipse(blackPen, 1, 1, 10, 10);
+                g.DrawEllipse(bluePen, 1, 1, 10, 10);
                 g.FillEllipse(redbrush, 1, 1, 10, 10);
             }
             indicatorOn = 1;
@@ -131,11 +131,11 @@ namespace JBSerialMonitor
         private void StoreIndicator_off()
         {
             using (Graphics g = panelStoreIndicator.CreateGraphics())
-            using (Pen blackPen = new Pen(Color.DarkBlue))
-            using (SolidBrush redbrush = new SolidBrush(Color.Green))
+            using (Pen darkBluePen = new Pen(Color.DarkBlue))
+            using (SolidBrush greenbrush = new SolidBrush(Color.Green))
             {
-                g.DrawEllipse(blackPen, 1, 1, 10, 10);
-                g.FillEllipse(redbrush, 1, 1, 10, 10);
+                g.DrawEllipse(darkBluePen, 1, 1, 10, 10);
+                g.FillEllipse(greenbrush, 1, 1, 10, 10);
             }
             indicatorOn = 0;
         }
