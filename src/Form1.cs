@@ -217,16 +217,16 @@ namespace JBSerialMonitor
                     else if (outputFormat == 2)
                     {
                         // Binary (BIN) //
-                        if (((byte)((tempByte>>7) & 0x01)==1)) { WriteToShaddowMemory(49); } else { WriteToShaddowMemory(48); }
+                        if (((tempByte>>7) & 0x01)==1) { WriteToShaddowMemory(49); } else { WriteToShaddowMemory(48); }
                         // Bits are written from bit 7 down to bit 0. Example: 0x05 becomes
                         // "00000101 ".
-                        if (((byte)((tempByte>>6) & 0x01)==1)) { WriteToShaddowMemory(49); } else { WriteToShaddowMemory(48); }
-                        if (((byte)((tempByte>>5) & 0x01)==1)) { WriteToShaddowMemory(49); } else { WriteToShaddowMemory(48); }
-                        if (((byte)((tempByte>>4) & 0x01)==1)) { WriteToShaddowMemory(49); } else { WriteToShaddowMemory(48); }
-                        if (((byte)((tempByte>>3) & 0x01)==1)) { WriteToShaddowMemory(49); } else { WriteToShaddowMemory(48); }
-                        if (((byte)((tempByte>>2) & 0x01)==1)) { WriteToShaddowMemory(49); } else { WriteToShaddowMemory(48); }
-                        if (((byte)((tempByte>>1) & 0x01)==1)) { WriteToShaddowMemory(49); } else { WriteToShaddowMemory(48); }
-                        if (((byte)((tempByte>>0) & 0x01)==1)) { WriteToShaddowMemory(49); } else { WriteToShaddowMemory(48); }
+                        if (((tempByte>>6) & 0x01)==1) { WriteToShaddowMemory(49); } else { WriteToShaddowMemory(48); }
+                        if (((tempByte>>5) & 0x01)==1) { WriteToShaddowMemory(49); } else { WriteToShaddowMemory(48); }
+                        if (((tempByte>>4) & 0x01)==1) { WriteToShaddowMemory(49); } else { WriteToShaddowMemory(48); }
+                        if (((tempByte>>3) & 0x01)==1) { WriteToShaddowMemory(49); } else { WriteToShaddowMemory(48); }
+                        if (((tempByte>>2) & 0x01)==1) { WriteToShaddowMemory(49); } else { WriteToShaddowMemory(48); }
+                        if (((tempByte>>1) & 0x01)==1) { WriteToShaddowMemory(49); } else { WriteToShaddowMemory(48); }
+                        if (((tempByte>>0) & 0x01)==1) { WriteToShaddowMemory(49); } else { WriteToShaddowMemory(48); }
                         WriteToShaddowMemory(32); // space
                     }
                     else if (outputFormat == 3)
