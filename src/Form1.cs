@@ -409,7 +409,7 @@ namespace JBSerialMonitor
                         // Normal, direct save off, font size out of range, update check on, stored
                         // time -1 (reset to 0), word wrap on, auto scroll on, DTR on. The path
                         // length of 255 fails the printable-character test.
-                        for (int loop = 0; loop < 1024; loop++) { fs.WriteByte((byte)(0xFF)); }
+                        for (int loop = 0; loop < 1024; loop++) { fs.WriteByte(0xFF); }
                         fs.Close();
                     }
                 }
@@ -476,7 +476,7 @@ namespace JBSerialMonitor
                         // Every field after this block is applied whatever byte 0 holds.
                         comboBoxComPort.Text = "COM" + (configFileBuffer[1]).ToString();
                         // Big-endian speed. Example: 115200 is stored as 00 01 C2 00.
-                        integerIn = ((int)configFileBuffer[2]) << 24 | ((int)configFileBuffer[3]) << 16 | ((int)configFileBuffer[4]) << 8 | ((int)configFileBuffer[5]);
+                        integerIn = configFileBuffer[2] << 24 | configFileBuffer[3] << 16 | configFileBuffer[4] << 8 | configFileBuffer[5];
                         comboBoxSpeed.Text = integerIn.ToString();
                         if (configFileBuffer[6] == 1) { comboBoxParity.Text = "None"; }
                         else if (configFileBuffer[6] == 2) { comboBoxParity.Text = "Even"; }
@@ -529,7 +529,7 @@ namespace JBSerialMonitor
                     if(configFileBuffer[12] == 0) { checkBoxCheckForUpdates.Checked = false; } else { checkBoxCheckForUpdates.Checked = true; }
                     // Stored big-endian. The range test below turns 0xFFFFFFFF (-1) or any time
                     // past 2100000000 into 0, meaning no previous check.
-                    unixSecondsSindsLastCheck = (((int)configFileBuffer[13]) << 24) | (((int)configFileBuffer[14]) << 16) | (((int)configFileBuffer[15]) << 8) | ((int)configFileBuffer[16]);
+                    unixSecondsSindsLastCheck = (configFileBuffer[13] << 24) | (configFileBuffer[14] << 16) | (configFileBuffer[15] << 8) | configFileBuffer[16];
                     if ((unixSecondsSindsLastCheck < 0) || (unixSecondsSindsLastCheck>2100000000)) { unixSecondsSindsLastCheck = 0; }
 
                     if(configFileBuffer[17] == 0) { checkBoxWordwrap.Checked = false; } else { checkBoxWordwrap.Checked = true; }
@@ -555,7 +555,7 @@ namespace JBSerialMonitor
                         if (errorFlag == 0)
                         {
                             // All char's are valid, so text directory is legal
-                            textBoxFileDirectory.Text = Encoding.UTF8.GetString(configFileBuffer, 100, (int)configFileBuffer[99]);
+                            textBoxFileDirectory.Text = Encoding.UTF8.GetString(configFileBuffer, 100, configFileBuffer[99]);
                             // check if directory still exists, otherwisewrong directory entry
                             if (Directory.Exists(textBoxFileDirectory.Text)) { NameLogDirectory = textBoxFileDirectory.Text; }
                             else
