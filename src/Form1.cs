@@ -362,7 +362,7 @@ namespace JBSerialMonitor
                     if ((downloadedData[0] == 'J') && (downloadedData[1] == 'M') && (downloadedData[2] == 'B'))
                     {
                         // valid version information received.
-                        versionNumberNew = (((int)downloadedData[3]) << 24) | (((int)downloadedData[4]) << 16) | (((int)downloadedData[5]) << 8) | ((int)downloadedData[6]);
+                        versionNumberNew = (downloadedData[3] << 24) | (downloadedData[4] << 16) | (downloadedData[5] << 8) | downloadedData[6];
                     }
                 }
             }
