@@ -926,7 +926,7 @@ namespace JBSerialMonitor
         {
             timerScreenMomoryUpdate.Enabled = false;
             int percentageUsed = 0;
-            percentageUsed = (int)(((float)textBoxReceiveData.TextLength / 10000000.0) * 100);
+            percentageUsed = (int)((textBoxReceiveData.TextLength / 10000000.0) * 100);
             if (percentageUsed > 100) { percentageUsed = 100; }
             percentageUsed = 100 - percentageUsed;
             labelScreenMemoryUsed.Text = "Free memory " + percentageUsed.ToString() + "%";
